@@ -1,0 +1,6 @@
+<?xml version="1.0" encoding="utf-8"?>
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:import href="ElvaDor_FullReport_DT.xslt"/>
+  <xsl:variable name="title">ElvaDor calibration report</xsl:variable>
+  <xsl:variable name="css">GALDERIOProfileB.css</xsl:variable>
+</xsl:stylesheet>
