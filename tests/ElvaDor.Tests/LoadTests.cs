@@ -28,11 +28,6 @@ namespace ElvaDor.Tests
             return file;
         }
 
-        static string[] Parameters(FormElvaDor form)
-        {
-            return form.GetDeviceParametersFieldValues();
-        }
-
         static string Encrypt(string text, string password)
         {
             using (Rfc2898DeriveBytes keyBytes = new Rfc2898DeriveBytes(password, Encoding.ASCII.GetBytes("ElvaDorSpecialParameters"), 1000))
@@ -90,7 +85,7 @@ namespace ElvaDor.Tests
                     Assert.True(XMLSerialize.LoadFieldNames(file));
 
                 string[] names = form.GetDeviceParametersFieldNames();
-                Assert.Equal(names.Select((name, i) => (i == 1 ? "w" : "v") + name), Parameters(form));
+                Assert.Equal(names.Select((name, i) => (i == 1 ? "w" : "v") + name), form.GetDeviceParametersFieldValues());
                 Assert.Equal(names.Select((name, i) => i > 1), form.GetDeviceParametersWriteability());
                 Assert.Equal("vlabel_TimeDate", form.GetDeviceInformationFieldValues()[0]);
             });
@@ -138,7 +133,7 @@ namespace ElvaDor.Tests
                     Assert.False(XMLSerialize.LoadFieldNames(file));
                     Assert.Equal(new[] { "Disclaimer" }, dialogs.Captions);
                 }
-                Assert.Equal(form.GetDeviceParametersFieldNames().Select(name => "v" + name), Parameters(form));
+                Assert.Equal(form.GetDeviceParametersFieldNames().Select(name => "v" + name), form.GetDeviceParametersFieldValues());
 
                 file = SaveReport(form, text => SpecialParameters(text, Encrypt("0815" + "CRC1", "WrongPassword")));
                 using (Dialogs dialogs = new Dialogs(Dialogs.Result(DialogResult.OK), Dialogs.Result(DialogResult.OK)))
@@ -146,7 +141,7 @@ namespace ElvaDor.Tests
                     XMLSerialize.LoadFieldNames(file);
                     Assert.Equal(new[] { "Disclaimer", "Program error" }, dialogs.Captions);
                 }
-                Assert.Equal(form.GetDeviceParametersFieldNames().Select(name => "w" + name), Parameters(form));
+                Assert.Equal(form.GetDeviceParametersFieldNames().Select(name => "w" + name), form.GetDeviceParametersFieldValues());
             });
         }
 
