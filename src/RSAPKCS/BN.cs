@@ -51,8 +51,8 @@ namespace RSAPKCS
 
         /// <summary>
         /// The entropy file stays open from InitRandom until FinitRandom, and CreateRandom reads
-        /// from it forward. Only IOException is caught, so other open failures propagate to the
-        /// caller.
+        /// from it forward; without an open file it mixes in no file block. Only IOException is
+        /// caught, so other open failures propagate to the caller.
         /// </summary>
         private static FileStream fsRandom = null;
         private static BinaryReader brRandom = null;
@@ -74,9 +74,9 @@ namespace RSAPKCS
         {
             try
             {
-                if (brRandom != null) { brRandom.Close(); }
+                if (brRandom != null) { brRandom.Close(); brRandom = null; }
 
-                if (fsRandom != null) { fsRandom.Close(); }
+                if (fsRandom != null) { fsRandom.Close(); fsRandom = null; }
             }
             catch (IOException ioe)
             {
@@ -101,6 +101,7 @@ namespace RSAPKCS
                 new System.Security.Cryptography.RNGCryptoServiceProvider();
             byte[] random = new byte[noOfBytes];
             rng.GetBytes(random);
+            rng.Dispose();
             // Time and the fixed exponent bytes are hashed into a 32-byte SHA-256 style digest.
             // That digest is XORed over the system random bytes.
             DateTime dateTime = DateTime.Now;
@@ -122,12 +123,13 @@ namespace RSAPKCS
             try
             {
                 // Reads successive blocks from the entropy file until a block's first byte equals
-                // a byte of random chosen by hash[19]. The matching block is the one that gets
-                // mixed in.
+                // hash[19]. The matching block is the one that gets mixed in; an exhausted file
+                // counts as a failed read.
                 while (brRandom != null)
                 {
                     randint = brRandom.ReadBytes(noOfBytes);
-                    if (randint[0] == random[hash[19] % noOfBytes]) { break; }
+                    if (randint.Length == 0) { throw new EndOfStreamException(); }
+                    if (randint[0] == hash[19]) { break; }
                 }
                 // Hash bytes are consumed from index 31 down to 0, one per output byte. After 32
                 // bytes a fresh time-based digest is made, and a new file block is searched for.
@@ -136,7 +138,7 @@ namespace RSAPKCS
                 {
                     random[j] ^= hash[i - 1];
                     i--;
-                    random[j] ^= randint[j % randint.Length];
+                    if (randint != null) { random[j] ^= randint[j % randint.Length]; }
                     if (i == 0)
                     {
                         dateTime = DateTime.Now;
@@ -158,10 +160,12 @@ namespace RSAPKCS
                         while (brRandom != null)
                         {
                             randint = brRandom.ReadBytes(noOfBytes);
-                            // The match condition now uses positions picked by hash[j % 32] in
-                            // both the file block and the random bytes.
+                            if (randint.Length == 0) { throw new EndOfStreamException(); }
+                            // The match condition now compares the file byte picked by
+                            // hash[j % 32] with a random byte that is already finished (0..j),
+                            // never with the one that this file byte is XORed into.
                             if (randint[hash[j % 32] % randint.Length] ==
-                                random[hash[j % 32] % noOfBytes]) { break; }
+                                random[hash[j % 32] % (j + 1)]) { break; }
                         }
                     }
                 }

@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Numerics;
+using System.Windows.Forms;
 using Xunit;
 
 // BN keeps its entropy file in static fields, so the tests run one after another.
@@ -117,6 +120,41 @@ namespace RSAPKCS.Tests
             {
                 BN.FinitRandom();
             }
+        }
+
+        [Fact]
+        public void RandomNumbersWithoutAnEntropyFileAndPastItsEnd()
+        {
+            // No entropy file open (any more): the system's random bytes alone.
+            Assert.True(BN.BitLengthBN(BN.CreateRandom(1024)) <= 1024);
+
+            // A file that runs out is a failed read: its message is shown and no number is made.
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[40]);
+            Assert.True(BN.InitRandom(file));
+            var messages = new System.Collections.Generic.HashSet<Form>();
+            try
+            {
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (Form message in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+                        {
+                            messages.Add(message);
+                            message.Close();
+                        }
+                    };
+                    timer.Start();
+                    Assert.Null(BN.CreateRandom(1024));
+                }
+            }
+            finally
+            {
+                BN.FinitRandom();
+                File.Delete(file);
+            }
+            Assert.Single(messages);
         }
     }
 }
