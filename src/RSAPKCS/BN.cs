@@ -284,9 +284,10 @@ namespace RSAPKCS
                     {
                         // In order to perform testing preset tested flag to false. 
                         bool tested = false;
-                        // Squares up to k times looking for -1 (p-1). Reaching 1 first means a
-                        // nontrivial square root of 1 exists, so the number is composite.
-                        for (int j = 0; j < k; j++)
+                        // Squares up to k - 1 times looking for -1 (p-1). Reaching 1 first means a
+                        // nontrivial square root of 1 exists, so the number is composite; so does
+                        // -1 only at the k-th square, which is a^(p-1) itself.
+                        for (int j = 0; j < k - 1; j++)
                         {
                             // Let b = b ^ 2 (mod pCandidate);
                             DivBN(MultBN(b, b), pCandidate, ref b);
