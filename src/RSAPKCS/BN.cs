@@ -1069,6 +1069,8 @@ namespace RSAPKCS
             for (; len_a > 0 && a[len_a - 1] == 0; len_a--) { }
             // if divident is zero - immediate return 0 as answer
             if (len_a == 0) { return NULL; }
+            // a divident with fewer words than the divisor is smaller: quotient 0, remainder a
+            if (len_a < len_b) { r = new uint[len_a]; Array.Copy(a, r, len_a); return NULL; }
             // mdig is set to most significant digit of the divisor
             uint mdig = b[len_b - 1];
             // we need to shift whole arrays shLeft bits to the left

@@ -58,7 +58,7 @@ namespace RSAPKCS.Tests
             var random = new Random(4711);
             for (int round = 0; round < 40; round++)
             {
-                // DivBN needs a dividend at least as long as the divisor.
+                // A dividend at least as long as the divisor; a shorter one follows the loop.
                 uint[] b = Words(random, 1 + random.Next(8));
                 uint[] a = Words(random, b.Length + random.Next(5));
                 BigInteger A = Big(a), B = Big(b);
@@ -96,6 +96,9 @@ namespace RSAPKCS.Tests
                 else
                     Assert.Equal(BigInteger.Zero, Big(inverse));
             }
+            uint[] rest = null;
+            Assert.Equal(BigInteger.Zero, Big(BN.DivBN(new uint[] { 5 }, new uint[] { 1, 0, 0, 1 }, ref rest)));
+            Assert.Equal(new BigInteger(5), Big(rest));
         }
 
         [Fact]
