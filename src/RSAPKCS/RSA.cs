@@ -166,6 +166,7 @@ namespace RSAPKCS
                     i++;
                 }
             }
+            rng.Dispose();
             return r;
         }
 
@@ -646,7 +647,7 @@ namespace RSAPKCS
 
                 Byte[] kls2 = RSASSA_PKCS1_V1_5_SIGN(kn_, kd_, RSA.ERCATestPrivateKeyExponent, "SHA-256");
                 if (!RSASSA_PKCS1_V1_5_VERIFY(kn_, ke_, RSA.ERCATestPrivateKeyExponent, kls2, "SHA-256"))
-                    break;
+                    return false;
             }
 
             /* Test ERCA signs key */
