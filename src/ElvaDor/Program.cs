@@ -19,30 +19,27 @@ namespace ElvaDor
             if (mySplashForm != null)
             {
                 // The splash gets its own message loop so it stays responsive while the main form
-                // builds on this thread.
+                // builds on this thread. The main form is built once the splash has the window
+                // handle that the Invoke calls below need.
+                var mySplashFormHandleCreated = new ManualResetEvent(false);
+                mySplashForm.HandleCreated += (sender, e) => mySplashFormHandleCreated.Set();
                 var mySplashFormThread = new Thread(() =>
                 {
                     Application.Run(mySplashForm);
                 });
                 mySplashFormThread.SetApartmentState(ApartmentState.STA);
                 mySplashFormThread.Start();
+                mySplashFormHandleCreated.WaitOne();
             }
             myMainForm = new FormElvaDor();
             myMainForm.LoadCompleted += MainForm_LoadCompleted;
             Application.Run(myMainForm);
             if (mySplashForm != null && !mySplashForm.Disposing && !mySplashForm.IsDisposed)
             {
-                // Invoke runs this on the splash thread that owns the form; touching the form
-                // directly from this thread would be a cross-thread call.
-                mySplashForm.Invoke((Action) (() =>
-                {
-                                                 // Setting TopMost on and then off again lifts the
-                                                 // splash above the other windows without leaving it
-                                                 // pinned on top.
-                                                 mySplashForm.TopMost = true;
-                 mySplashForm.Activate();
-                 mySplashForm.TopMost = false;
-                }));
+                // The main form closed before LoadCompleted: Invoke runs this on the splash thread
+                // that owns the form; touching the form directly from this thread would be a
+                // cross-thread call. Closing it ends that thread's message loop, so the program ends.
+                mySplashForm.Invoke((Action)(() => { mySplashForm.Close(); }));
                
             }
         }
