@@ -168,8 +168,15 @@ namespace ElvaDor.Tests
             Ui.Run(form =>
             {
                 SaveTests.Fill(form, "v");
-                SaveTests.Save(form, false, false, "report.xml");
-                Assert.True(XMLSerialize.LoadXmlFieldNames(Path.Combine(Ui.Home, "report.xml")));
+                XmlDocument saved = SaveTests.Save(form, false, false, "report.xml");
+                string report = Path.Combine(Ui.Home, "report.xml");
+                Assert.True(XMLSerialize.LoadXmlFieldNames(report));
+
+                // The GNSS section is optional.
+                XmlNode gnss = saved.SelectSingleNode("/ElvaDor/Xtension/GNSSinfo");
+                gnss.ParentNode.RemoveChild(gnss);
+                saved.Save(report);
+                Assert.True(XMLSerialize.LoadXmlFieldNames(report));
 
                 string file = Path.Combine(Ui.Home, "empty.xml");
                 File.WriteAllText(file, "<ElvaDor><SerializationVersion>2.4</SerializationVersion></ElvaDor>");

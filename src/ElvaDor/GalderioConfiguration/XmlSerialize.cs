@@ -1439,7 +1439,8 @@ namespace ElvaDor.GalderioConfiguration
             XmlElement pGnssInfo = GetValue1(pDeviceNode, "GNSSinfo"); // analog Adapter 
             sDefault = null;
 
-            string sCanBusError = GetValue2(pGnssInfo, "ErrorState", sDefault);
+            // GNSSinfo is optional (LoadFieldNames reads it only where it stands)
+            string sCanBusError = pGnssInfo == null ? sDefault : GetValue2(pGnssInfo, "ErrorState", sDefault);
 
             XmlTextReader formReader = new XmlTextReader(xmlFile);
             return true;
