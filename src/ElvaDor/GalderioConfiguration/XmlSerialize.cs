@@ -422,6 +422,8 @@ namespace ElvaDor.GalderioConfiguration
                                     formQ.ShowDialog();
                                     if (formQ.DialogResult == DialogResult.No)
                                     {
+                                        formQ.Dispose();
+                                        formReader.Close();
                                         return false;
                                     }
                                     formQ.Dispose();
@@ -1148,9 +1150,10 @@ namespace ElvaDor.GalderioConfiguration
             string sConfigItemValue = defaultValue;
             bool bBreakLoop = false;
 
+            XmlTextReader formReader = null;
             try
             {
-                XmlTextReader formReader = new XmlTextReader(sConfigFile);
+                formReader = new XmlTextReader(sConfigFile);
                 formReader.DtdProcessing = DtdProcessing.Ignore;
                 if (formReader.IsStartElement() && !formReader.IsEmptyElement)
                 {
@@ -1217,6 +1220,7 @@ namespace ElvaDor.GalderioConfiguration
             }
             catch (System.Exception ex)
             {
+                if (formReader != null) formReader.Close();
                 MessageBox.Show(ex.ToString(), Messages.strProgramError, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
