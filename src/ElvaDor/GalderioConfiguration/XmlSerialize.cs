@@ -352,11 +352,10 @@ namespace ElvaDor.GalderioConfiguration
 
         public static bool LoadFieldNames(string fileName)
         {
-            bool bSomeShowExists = false;
             bool bCompCaption = false;
             bool bCompLoadQueryText = false;
             string sDispCaption = Application.ProductName;
-            int nDTCvalid = 0;
+            int nSrvIdCount = 0;
 
             FormDisclaimerProfile formD = new FormDisclaimerProfile();
             if (formD.ShowDialog() != DialogResult.OK)
@@ -376,7 +375,7 @@ namespace ElvaDor.GalderioConfiguration
 
             try
             {
-                for (int nH = 0; nH < 3; nH++)
+                for (int nTry = 0; nTry < 3; nTry++)
                 {
                     try
                     {
@@ -384,7 +383,7 @@ namespace ElvaDor.GalderioConfiguration
                         formReader.ReadStartElement("ElvaDor"); // serviceTool-config ...
 
                         formReader.ReadStartElement("SerializationVersion");
-                        string sSerVersion = (formReader.ReadString());
+                        string sSerVersion = formReader.ReadString();
                         formReader.ReadEndElement();
 
                         if (bCompCaption == false)
@@ -394,7 +393,7 @@ namespace ElvaDor.GalderioConfiguration
                                 try
                                 {
                                     formReader.ReadStartElement("LoadQueryCaption");
-                                    sDispCaption = (formReader.ReadString());
+                                    sDispCaption = formReader.ReadString();
                                     if ((sDispCaption == string.Empty) | (sDispCaption == "\r\n "))
                                     {
                                         sDispCaption = Application.ProductName;
@@ -402,7 +401,7 @@ namespace ElvaDor.GalderioConfiguration
                                     formReader.ReadEndElement();
                                     gsLoadQueryCaptionText = sDispCaption;
                                 }
-                                catch (Exception exc)
+                                catch (Exception)
                                 {
                                     bCompCaption = true;
                                 }
@@ -415,7 +414,7 @@ namespace ElvaDor.GalderioConfiguration
                                 try
                                 {
                                     formReader.ReadStartElement("LoadQuery");
-                                    string sDispQueryText = (formReader.ReadString());
+                                    string sDispQueryText = formReader.ReadString();
                                     gsLoadQueryText = sDispQueryText;
 
                                     FormLXML_LoadQuery formQ = new FormLXML_LoadQuery(sDispCaption, sDispQueryText);
@@ -430,7 +429,7 @@ namespace ElvaDor.GalderioConfiguration
                                     formReader.ReadEndElement();
                                     bCompLoadQueryText = true;
                                 }
-                                catch (Exception exc)
+                                catch (Exception)
                                 {
                                 }
                             }
@@ -472,7 +471,6 @@ namespace ElvaDor.GalderioConfiguration
                                 while (true)
                                 {
                                     // es wird das XML File gelesen und in der groupbox unter dem jeweiligen Label eingetragen
-                                    bool bHasAttr = formReader.HasAttributes;
                                     if (!formReader.IsStartElement()) break;
 
                                     if (formReader.IsEmptyElement)
@@ -482,7 +480,7 @@ namespace ElvaDor.GalderioConfiguration
                                     }
 
                                     string sElementName = formReader.Name;
-                                    string sRead = "2";
+                                    string sDontRead = "2";
 
                                     if (formReader.HasAttributes)
                                     {
@@ -492,7 +490,7 @@ namespace ElvaDor.GalderioConfiguration
 
                                             if (formReader.Name == "dontRead")
                                             {
-                                                sRead = formReader.Value;
+                                                sDontRead = formReader.Value;
                                                 break;
                                             }
                                         }
@@ -502,7 +500,7 @@ namespace ElvaDor.GalderioConfiguration
                                     string elementValue = formReader.ReadString();
                                     formReader.ReadEndElement();
 
-                                    if (sRead == "0" || sRead == "2")
+                                    if (sDontRead == "0" || sDontRead == "2")
                                     {
                                         form.SetDeviceInformationFieldsValue(sElementName, elementValue, sSerVersion == "1.0");
                                     }
@@ -538,7 +536,7 @@ namespace ElvaDor.GalderioConfiguration
 
                                     if (formReader.IsEmptyElement)
                                     {
-                                        string sHasContent = "2";
+                                        string sEmptyElementDontRead = "2";
 
                                         if (formReader.HasAttributes)
                                         {
@@ -547,13 +545,13 @@ namespace ElvaDor.GalderioConfiguration
                                                 formReader.MoveToAttribute(i);
                                                 if (formReader.Name == "dontRead")
                                                 {
-                                                    sHasContent = formReader.Value;
+                                                    sEmptyElementDontRead = formReader.Value;
                                                     break;
                                                 }
                                             }
                                         }
                                         formReader.Read();
-                                        if (sHasContent == "0" || sHasContent == "2")
+                                        if (sEmptyElementDontRead == "0" || sEmptyElementDontRead == "2")
                                         {
                                             // '------------ SnM Profil: GroupBoxes für die kein Schreibrecht vorhanden ist, stehen nicht in der XML Datei ---
                                             form.SetDeviceParameterInterfaceValue(sInterfaceID, "", sSerVersion == "1.0");
@@ -572,7 +570,7 @@ namespace ElvaDor.GalderioConfiguration
                                         continue;
                                     }
 
-                                    string sHasContent2 = "2";
+                                    string sDontRead = "2";
 
                                     if (formReader.HasAttributes)
                                     {
@@ -581,7 +579,7 @@ namespace ElvaDor.GalderioConfiguration
                                             formReader.MoveToAttribute(i);
                                             if (formReader.Name == "dontRead")
                                             {
-                                                sHasContent2 = formReader.Value;
+                                                sDontRead = formReader.Value;
                                                 break;
                                             }
                                         }
@@ -646,7 +644,7 @@ namespace ElvaDor.GalderioConfiguration
 
                                     formReader.ReadEndElement();
 
-                                    if (sHasContent2 == "0" || sHasContent2 == "2")
+                                    if (sDontRead == "0" || sDontRead == "2")
                                     {
                                         form.SetDeviceParameterInterfaceValue(sInterfaceID, elementValue, sSerVersion == "1.0");
 
@@ -822,7 +820,7 @@ namespace ElvaDor.GalderioConfiguration
 
                                         if (formReader.IsEmptyElement)
                                         {
-                                            string sHasContent = "2";
+                                            string sEmptyElementDontRead = "2";
 
                                             if (formReader.HasAttributes)
                                             {
@@ -831,13 +829,13 @@ namespace ElvaDor.GalderioConfiguration
                                                     formReader.MoveToAttribute(i);
                                                     if (formReader.Name == "dontRead")
                                                     {
-                                                        sHasContent = formReader.Value;
+                                                        sEmptyElementDontRead = formReader.Value;
                                                         break;
                                                     }
                                                 }
                                             }
                                             formReader.Read();
-                                            if (sHasContent == "0" || sHasContent == "2")
+                                            if (sEmptyElementDontRead == "0" || sEmptyElementDontRead == "2")
                                             {
                                                 form.SetTerminalUsageValue(sElementName, "", sSerVersion == "1.0");
                                             }
@@ -848,7 +846,7 @@ namespace ElvaDor.GalderioConfiguration
                                             continue;
                                         }
 
-                                        string sHasContent2 = "2";
+                                        string sDontRead = "2";
 
                                         if (formReader.HasAttributes)
                                         {
@@ -857,7 +855,7 @@ namespace ElvaDor.GalderioConfiguration
                                                 formReader.MoveToAttribute(i);
                                                 if (formReader.Name == "dontRead")
                                                 {
-                                                    sHasContent2 = formReader.Value;
+                                                    sDontRead = formReader.Value;
                                                     break;
                                                 }
                                             }
@@ -868,7 +866,7 @@ namespace ElvaDor.GalderioConfiguration
 
                                         formReader.ReadEndElement();
 
-                                        if (sHasContent2 == "0" || sHasContent2 == "2")
+                                        if (sDontRead == "0" || sDontRead == "2")
                                         {
                                             form.SetTerminalUsageValue(sElementName, elementValue, sSerVersion == "1.0");
                                         }
@@ -903,7 +901,7 @@ namespace ElvaDor.GalderioConfiguration
                                             string sElementName = formReader.Name;
                                             if (!formReader.IsEmptyElement)
                                             {
-                                                string sPasswort = "";
+                                                string sDontRead = "";
                                                 if (formReader.HasAttributes)
                                                 {
                                                     for (int i = 0; i < formReader.AttributeCount; i++)
@@ -912,7 +910,7 @@ namespace ElvaDor.GalderioConfiguration
 
                                                         if (formReader.Name == "dontRead")
                                                         {
-                                                            sPasswort = formReader.Value;
+                                                            sDontRead = formReader.Value;
                                                             break;
                                                         }
                                                     }
@@ -928,7 +926,7 @@ namespace ElvaDor.GalderioConfiguration
                                                 }
                                                 else if (sElementName.Contains("SrvId"))
                                                 {
-                                                    nDTCvalid++;
+                                                    nSrvIdCount++;
                                                     form.SetSrvIdFromXml(sElementName, sElementValue);
                                                 }
                                                 else
@@ -1050,23 +1048,23 @@ namespace ElvaDor.GalderioConfiguration
                         formReader.Close();
 
                         // Final processing of SrvId entries
-                        if (nDTCvalid > 0)
+                        if (nSrvIdCount > 0)
                         {
-                            form.FinishSrvIdFromXml(nDTCvalid); // sort SrvId history and activate
+                            form.FinishSrvIdFromXml(nSrvIdCount); // sort SrvId history and activate
                         }
 
                         break;
                     }
                     catch (Exception ex)
                     {
-                        if (nH == 0)
+                        if (nTry == 0)
                         {
                             formReader.Close();
                             formReader = new XmlTextReader(fileName);
                             formReader.DtdProcessing = DtdProcessing.Ignore;
                             continue;
                         }
-                        if (nH == 1)
+                        if (nTry == 1)
                         {
                             // stylesheets in myDocuments are perhaps missing or older than
                             // stylesheets available at installation folder
@@ -1340,7 +1338,7 @@ namespace ElvaDor.GalderioConfiguration
 
         // read out a value from an element (the last instance) of the XML doc "pParent" and return it to "nValue"
         // X Path is a similar method imlpemented in the XML library
-        private static XmlElement GetValue1(XmlElement pParent, string sName)
+        private static XmlElement GetLastElement(XmlElement pParent, string sName)
         {
             XmlNodeList pDeviceNodes;
             int nNumberOfNodes;
@@ -1363,7 +1361,7 @@ namespace ElvaDor.GalderioConfiguration
         }
 
 
-        private static string GetValue2(XmlElement pParent, string sName, string sDefault = null)
+        private static string GetLastElementText(XmlElement pParent, string sName, string sDefault = null)
         {
             XmlNodeList pDeviceNodes;
             int nNumberOfNodes;
@@ -1402,51 +1400,49 @@ namespace ElvaDor.GalderioConfiguration
             pParent = pDocument.DocumentElement;
             // Version extrahieren
 
-            string sSerVersion = GetValue2(pParent, "SerializationVersion", sDefault);
+            string sSerVersion = GetLastElementText(pParent, "SerializationVersion", sDefault);
 
             string[] aGroupBoxNames = form.GetDeviceInformationFieldNames();
 
-            pDeviceNode = GetValue1(pParent, "DeviceInformationFields");
+            pDeviceNode = GetLastElement(pParent, "DeviceInformationFields");
 
             for (int i = 0; i < aGroupBoxNames.Length; i++)
             {
-                string sGroupBoxValue = GetValue2(pDeviceNode, aGroupBoxNames[i].ToString(), sDefault);
+                string sGroupBoxValue = GetLastElementText(pDeviceNode, aGroupBoxNames[i], sDefault);
             }
 
-            pDeviceNode = GetValue1(pParent, "DeviceParameterFields");
+            pDeviceNode = GetLastElement(pParent, "DeviceParameterFields");
 
 
             aGroupBoxNames = form.GetDeviceParametersFieldNames();
 
             for (int i = 0; i < aGroupBoxNames.Length; i++)
             {
-                string sGroupBoxValue = GetValue2(pDeviceNode, aGroupBoxNames[i].ToString(), sDefault);
+                string sGroupBoxValue = GetLastElementText(pDeviceNode, aGroupBoxNames[i], sDefault);
             }
 
-            pDeviceNode = GetValue1(pParent, "MotionSensorFields");
+            pDeviceNode = GetLastElement(pParent, "MotionSensorFields");
 
             // MOTION SENSOR void nicht, ist im Servicetool auch nicht vorhanden
-            pDeviceNode = GetValue1(pParent, "SwUpdateFields");
+            pDeviceNode = GetLastElement(pParent, "SwUpdateFields");
 
             // LxSW void nicht, ist im Servicetool auch nicht vorhanden
-            pDeviceNode = GetValue1(pParent, "Xtension");
+            pDeviceNode = GetLastElement(pParent, "Xtension");
 
             // Analog Adapter
-            XmlElement pNumber = GetValue1(pDeviceNode, "DTC");
+            XmlElement pDTC = GetLastElement(pDeviceNode, "DTC");
 
-            string sDTCXtended = GetValue2(pNumber, "comboBox_DTCXtendedFormat");
+            string sDTCXtended = GetLastElementText(pDTC, "comboBox_DTCXtendedFormat");
 
             //   2. Analog Adapter
-            GetValue1(pDeviceNode, "WorkshopData"); // analog Adapter 
-            GetValue1(pDeviceNode, "TerminalUsage"); // analog Adapter 
-            GetValue1(pDeviceNode, "DSRCinfo"); // analog Adapter 
-            XmlElement pGnssInfo = GetValue1(pDeviceNode, "GNSSinfo"); // analog Adapter 
-            sDefault = null;
+            GetLastElement(pDeviceNode, "WorkshopData"); // analog Adapter 
+            GetLastElement(pDeviceNode, "TerminalUsage"); // analog Adapter 
+            GetLastElement(pDeviceNode, "DSRCinfo"); // analog Adapter 
+            XmlElement pGnssInfo = GetLastElement(pDeviceNode, "GNSSinfo"); // analog Adapter 
 
             // GNSSinfo is optional (LoadFieldNames reads it only where it stands)
-            string sCanBusError = pGnssInfo == null ? sDefault : GetValue2(pGnssInfo, "ErrorState", sDefault);
+            string sGnssErrorState = pGnssInfo == null ? sDefault : GetLastElementText(pGnssInfo, "ErrorState", sDefault);
 
-            XmlTextReader formReader = new XmlTextReader(xmlFile);
             return true;
         }
     }
