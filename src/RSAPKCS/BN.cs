@@ -206,8 +206,7 @@ namespace RSAPKCS
         private static uint[] p23 = { 89 };
         private static uint[] p24 = { 97 };
         /// <summary>
-        /// Odd primes 3 to 97 used for trial division. The count of 24 is hard-coded in
-        /// IsProbableOddPrime.
+        /// Odd primes 3 to 97 used for trial division in IsProbableOddPrime.
         /// </summary>
         public static uint[][] firstPrimes = new uint[][] { 
             p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, 
@@ -232,7 +231,7 @@ namespace RSAPKCS
             if (((pCandidate[0] & 1) == 0) || (CompareBN(pCandidate, ONE) == 0)) { return false;  }
 
             // Perform test of divisibility by all small primes up to 97
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < firstPrimes.Length; i++)
             {
                 uint[] modulus_value = new uint[1];
                 DivBN(pCandidate, firstPrimes[i], ref modulus_value);
@@ -823,14 +822,14 @@ namespace RSAPKCS
     		ShiftBN(TestShift, 36);
     		uint[] remainder = null;
     		uint[] quotient = DivBN(TestX1, TestY1, ref remainder);
-    		bool flag = true;
+    		bool divisionPassed = true;
     		if(CompareBN(quotient, TestQ1) != 0 || 
-    			CompareBN(remainder, TestR1) != 0) { flag = false; }
+    			CompareBN(remainder, TestR1) != 0) { divisionPassed = false; }
     		// test of additional support functions
     		if(CompareBN(DivBN(TestX2, TestY2, ref remainder), TestQ2) != 0
-    			|| CompareBN(remainder, TestR2) != 0) { flag = false; }
+    			|| CompareBN(remainder, TestR2) != 0) { divisionPassed = false; }
     		if(CompareBN(DivBN(TestX3, TestY3, ref remainder), TestQ3) != 0
-    			|| CompareBN(remainder, TestR3) != 0) { flag = false; }
+    			|| CompareBN(remainder, TestR3) != 0) { divisionPassed = false; }
     		// test Barrett hack
     		uint[] e = new uint[2 * TestBarrettModule.Length + 1];
     		// e = Base^(2k) with k = 3 words, the same construction as CalculateMu.
@@ -845,15 +844,15 @@ namespace RSAPKCS
     		uint[] m = new uint[TestBarrettModule.Length];
     		DivBN(TestBarrettNumber, TestBarrettModule, ref m);
 
-    		bool flag1 = true;
+    		bool modExpPassed = true;
     		// test global doubts
     		uint[] testTemp = ModExpBN(globalTestMessage, 
     			globalTestEncryptionExponent, globalTestModulus);
-    		if(CompareBN(globalTestCipherText, testTemp) != 0) { flag1=false; }
+    		if(CompareBN(globalTestCipherText, testTemp) != 0) { modExpPassed = false; }
     		// test inverse
     		testTemp = ModExpBN(globalTestCipherText, globalTestDecryptionExponent, 
     			globalTestModulus);
-    		if(CompareBN(globalTestMessage, testTemp) != 0) { flag1=false; }
+    		if(CompareBN(globalTestMessage, testTemp) != 0) { modExpPassed = false; }
 
     		// test a number is prime
     		uint[] test_number = CreateRandom(1024);
@@ -870,7 +869,7 @@ namespace RSAPKCS
     		SignedBNDigit bb = new SignedBNDigit(new uint[]{1});
     		BinaryExtendedGCDAlgorithm(xx, yy, ref aa, ref bb);
 
-    		return flag & flag1; // test the return helper functions
+    		return divisionPassed & modExpPassed; // test the return helper functions
     	}
     	/// <summary>
     	/// Big number multiplication
@@ -1014,12 +1013,12 @@ namespace RSAPKCS
     	{
     		bool underflow = false;
     		// subtract b from a
-    		uint[] resul = SubBN(a, b, ref underflow);
+    		uint[] difference = SubBN(a, b, ref underflow);
     		if(underflow) { return -1; } // a < b
     		// check if any work is not 0, in that case a > b
-    		for (int i = resul.Length - 1; i >= 0; i--)
+    		for (int i = difference.Length - 1; i >= 0; i--)
     		{
-    			if (resul[i]!=0) { return 1; }
+    			if (difference[i]!=0) { return 1; }
     		}
     		return 0; // a == b
     	}
@@ -1105,7 +1104,7 @@ namespace RSAPKCS
             while (CompareBN(tmpa, new_remainder) >= 0)
             {
                 // subtract from tmpa shLeft shifted tmpb
-                bool neg = default(bool);
+                bool neg = false;
                 q[qSize - 1]++;
                 tmpa = SubBN(tmpa, new_remainder, ref neg);
             }
@@ -1329,8 +1328,8 @@ namespace RSAPKCS
             // e = Base^(2k), where k = m.Length, so Mu = floor(B^(2k) / m).
             e[2 * m.Length] = 1;
             for (int i = 0; i < 2 * m.Length; i++) { e[i] = 0; }
-            uint[] reminder = null;
-            uint[] Mu = DivBN(e, m, ref reminder);
+            uint[] remainder = null;
+            uint[] Mu = DivBN(e, m, ref remainder);
             // Strip Mu of leading zeros
             // this is important in ModMultBN when Barret tries to make  
             // m.Length ^ 2 shift, it wont succeed if Mu length is allocated 
