@@ -11,11 +11,11 @@ namespace RSAPKCS
         public static bool CreateRSAKeyPair(int noOfBits, ref UInt32[] n, ref UInt32[] e, ref UInt32[] d, ref UInt32[] p, ref UInt32[] q,
             ref UInt32[] dP, ref UInt32[] dQ, ref UInt32[] qInv)
         {
-            int noOfBits0 = noOfBits / 2;
-            p = BN.CreateRandom(noOfBits0);
+            int noOfBitsP = noOfBits / 2;
+            p = BN.CreateRandom(noOfBitsP);
             if (p == null)
                 return false;
-            q = BN.CreateRandom(noOfBits - noOfBits0);
+            q = BN.CreateRandom(noOfBits - noOfBitsP);
             if (q == null)
                 return false;
             p = BN.NextOddPrime(p);
@@ -24,26 +24,26 @@ namespace RSAPKCS
                 return false;
             bool sign = false;
             n = BN.MultBN(p, q);
-            UInt32[] TMP1 = BN.SubBN(p, BN.ONE, ref sign);
-            UInt32[] TMP2 = BN.SubBN(q, BN.ONE, ref sign);
-            UInt32[] M1 = BN.MultBN(TMP1, TMP2);
+            UInt32[] pMinusOne = BN.SubBN(p, BN.ONE, ref sign);
+            UInt32[] qMinusOne = BN.SubBN(q, BN.ONE, ref sign);
+            UInt32[] phi = BN.MultBN(pMinusOne, qMinusOne);
             e = new UInt32[1] { 65537 };
             if (e == null)
                 return false;
             e[0] |= 0x01;
             int i = 0;
-            d = BN.ModInverseBN(e, M1);
+            d = BN.ModInverseBN(e, phi);
             while (i < 1000 && BN.CompareBN(d, BN.NULL) == 0)
             {
                 i++;
                 e = BN.AddBN(e, new UInt32[1] { 2 });
-                d = BN.ModInverseBN(e, M1);
+                d = BN.ModInverseBN(e, phi);
             }
             if (BN.CompareBN(d, BN.NULL) == 0)
                 return false;
 
-            dP = BN.ModInverseBN(e, TMP1);
-            dQ = BN.ModInverseBN(e, TMP2);
+            dP = BN.ModInverseBN(e, pMinusOne);
+            dQ = BN.ModInverseBN(e, qMinusOne);
             qInv = BN.ModInverseBN(q, p);
             
             return true;
@@ -57,11 +57,11 @@ namespace RSAPKCS
                 return null;
 
             Byte[] os = new Byte[intendedLength];
-            for (int i = 0; i < intendedLength - a.Length * 32 / 8; i++)
+            for (int i = 0; i < intendedLength - a.Length * BN.BNShiftSize / 8; i++)
                     os[i] = 0x00;
             for (int i = a.Length - 1; i >= 0; i--)
             {
-                int j = intendedLength - (i + 1) * 32 / 8;
+                int j = intendedLength - (i + 1) * BN.BNShiftSize / 8;
                 if (j >= 0)
                     os[j] = (byte)((a[i] >> 24) & 0xff);
                 j++;
@@ -79,11 +79,11 @@ namespace RSAPKCS
 
         public static UInt32[] OS2IP(Byte[] os)
         {
-            int z = (os.Length + (32 / 8) - 1) / (32 / 8);
+            int z = (os.Length + (BN.BNShiftSize / 8) - 1) / (BN.BNShiftSize / 8);
             UInt32[] a = new UInt32[z];
             for (int i = a.Length - 1; i >= 0; i--)
             {
-                int j = os.Length - (i + 1) * 32 / 8;
+                int j = os.Length - (i + 1) * BN.BNShiftSize / 8;
                 if (j >= 0)
                 {
                     a[i] += os[j];
@@ -221,7 +221,7 @@ namespace RSAPKCS
         {
             Byte[] t;
             int tLen;
-            Byte[] HMAC;
+            Byte[] H;
 
             Byte[] SHA1_ASN1 = new Byte[] 
             {
@@ -249,8 +249,8 @@ namespace RSAPKCS
                 SHA1.SHA1_CNTX context = new SHA1.SHA1_CNTX();
                 SHA1.SHA1Init(ref context);
                 SHA1.SHA1Update(ref context, M, M.Length);
-                HMAC = new Byte[20];
-                SHA1.SHA1Final(ref context, ref HMAC);
+                H = new Byte[20];
+                SHA1.SHA1Final(ref context, ref H);
                 t = SHA1_ASN1;
             }
             else if (hashName == "SHA-256")
@@ -258,14 +258,14 @@ namespace RSAPKCS
                 SHA2.SHA2_CNTX context = new SHA2.SHA2_CNTX();
                 SHA2.SHA2Init(ref context);
                 SHA2.SHA2Update(ref context, M, M.Length);
-                HMAC = new Byte[32];
-                SHA2.SHA2Final(ref context, ref HMAC);
+                H = new Byte[32];
+                SHA2.SHA2Final(ref context, ref H);
                 t = SHA256_ASN1;
             }
             else
                 return null;
 
-            tLen = t.Length + HMAC.Length;
+            tLen = t.Length + H.Length;
             if (emLen < tLen + 11)
                 return null;
 
@@ -276,7 +276,7 @@ namespace RSAPKCS
                 EM[i] = 0xff;
             EM[emLen - tLen - 1] = 0;
             Array.Copy(t, 0, EM, emLen - tLen, t.Length);
-            Array.Copy(HMAC, 0, EM, emLen - tLen + t.Length, HMAC.Length);
+            Array.Copy(H, 0, EM, emLen - tLen + t.Length, H.Length);
 
             return EM;
         }
@@ -458,8 +458,8 @@ namespace RSAPKCS
 
         public static Byte[] ERCATestPrivateKeyExponent = new Byte[128];
 
-        static Byte[] lastPublicKeyKeyReference = null;
-        static Byte[] lastPublicKeyKeyModulus = null;
+        static Byte[] lastPublicKeyReference = null;
+        static Byte[] lastPublicKeyModulus = null;
         static Byte[] lastPublicKeyExponent = null;
 
         public static bool GetPublicKeyFromCAR(Byte[] CAR, ref Byte[] n, ref Byte[] e)
@@ -477,9 +477,9 @@ namespace RSAPKCS
                 e = ERCATestPublicKeyExponent;
                 return true;
             }
-            else if (CAR != null && AES.AES128.ByteArraysAreEqual(CAR, lastPublicKeyKeyReference))
+            else if (CAR != null && AES.AES128.ByteArraysAreEqual(CAR, lastPublicKeyReference))
             {
-                n = lastPublicKeyKeyModulus;
+                n = lastPublicKeyModulus;
                 e = lastPublicKeyExponent;
                 return true;
             }
@@ -528,12 +528,12 @@ namespace RSAPKCS
             Array.Copy(certBody, 0, m, recoveredData.Length, certBody.Length);
 
             SHA1.SHA1_CNTX context = new SHA1.SHA1_CNTX();
-            Byte[] HMAC = new Byte[20];
+            Byte[] hash = new Byte[20];
             SHA1.SHA1Init(ref context);
             SHA1.SHA1Update(ref context, m, m.Length);
-            SHA1.SHA1Final(ref context, ref HMAC);
+            SHA1.SHA1Final(ref context, ref hash);
 
-            if (!AES.AES128.ByteArraysAreEqual(HMAC, recoveredHash))
+            if (!AES.AES128.ByteArraysAreEqual(hash, recoveredHash))
                 return false;
 
             if (m[0] != 0x01)
@@ -550,16 +550,16 @@ namespace RSAPKCS
             Byte[] recCertificateEffectiveDate = new Byte[4];
             Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length, recCertificateEffectiveDate, 0, recCertificateEffectiveDate.Length);
 
-            Byte[] recpublicKeyReference = new Byte[8];
-            Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length + recCertificateEffectiveDate.Length, recpublicKeyReference, 0, recpublicKeyReference.Length);
+            Byte[] recPublicKeyReference = new Byte[8];
+            Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length + recCertificateEffectiveDate.Length, recPublicKeyReference, 0, recPublicKeyReference.Length);
 
-            keyReference = recpublicKeyReference;
+            keyReference = recPublicKeyReference;
 
             Byte[] recN = new Byte[128];
-            Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length + recCertificateEffectiveDate.Length + recpublicKeyReference.Length,
+            Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length + recCertificateEffectiveDate.Length + recPublicKeyReference.Length,
                 recN, 0, recN.Length);
             Byte[] recE = new Byte[8];
-            Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length + recCertificateEffectiveDate.Length + recpublicKeyReference.Length + recN.Length,
+            Array.Copy(m, 1 + recCAR.Length + recCertificateProfile.Length + recCertificateEffectiveDate.Length + recPublicKeyReference.Length + recN.Length,
                 recE, 0, recE.Length);
 
             n = recN;
@@ -574,13 +574,13 @@ namespace RSAPKCS
 
         public static bool PKCS1Test()
         {
-            RSA.OS2IP(I2OSP(BN.globalTestFirstFactor, BN.globalTestFirstFactor.Length * 32 / 8 + 3));
+            RSA.OS2IP(I2OSP(BN.globalTestFirstFactor, BN.globalTestFirstFactor.Length * BN.BNShiftSize / 8 + 3));
 
-            Byte[] s2 = RSASSA_PKCS1_V1_5_SIGN(BN.globalTestModulus, BN.globalTestDecryptionExponent, testSignMessage, "SHA-256");
-            RSASSA_PKCS1_V1_5_VERIFY(BN.globalTestModulus, BN.globalTestEncryptionExponent, testSignMessage, s2, "SHA-256");
+            Byte[] sha256Signature = RSASSA_PKCS1_V1_5_SIGN(BN.globalTestModulus, BN.globalTestDecryptionExponent, testSignMessage, "SHA-256");
+            RSASSA_PKCS1_V1_5_VERIFY(BN.globalTestModulus, BN.globalTestEncryptionExponent, testSignMessage, sha256Signature, "SHA-256");
 
-            Byte[] s3 = RSASSA_PKCS1_V1_5_SIGN(BN.globalTestModulus, BN.globalTestDecryptionExponent, testSignMessage, "SHA-1");
-            RSASSA_PKCS1_V1_5_VERIFY(BN.globalTestModulus, BN.globalTestEncryptionExponent, testSignMessage, s3, "SHA-1");
+            Byte[] sha1Signature = RSASSA_PKCS1_V1_5_SIGN(BN.globalTestModulus, BN.globalTestDecryptionExponent, testSignMessage, "SHA-1");
+            RSASSA_PKCS1_V1_5_VERIFY(BN.globalTestModulus, BN.globalTestEncryptionExponent, testSignMessage, sha1Signature, "SHA-1");
 
             String str = System.Text.Encoding.ASCII.GetString(ERCAPublicKeyReference);
 
@@ -603,7 +603,7 @@ namespace RSAPKCS
                 return false;
             }
 
-            if (!RSA_ERCA_VERIFY_CERT(cert, ref lastPublicKeyKeyModulus, ref lastPublicKeyExponent, ref lastPublicKeyKeyReference))
+            if (!RSA_ERCA_VERIFY_CERT(cert, ref lastPublicKeyModulus, ref lastPublicKeyExponent, ref lastPublicKeyReference))
                 return false;
 
             sr.Close();
@@ -623,43 +623,43 @@ namespace RSAPKCS
                 return false;
             }
 
-            if (!RSA_ERCA_VERIFY_CERT(cert, ref lastPublicKeyKeyModulus, ref lastPublicKeyExponent, ref lastPublicKeyKeyReference))
+            if (!RSA_ERCA_VERIFY_CERT(cert, ref lastPublicKeyModulus, ref lastPublicKeyExponent, ref lastPublicKeyReference))
                 return false;
 
             sr.Close();
             fs.Close();
 
-            for (int kkk = 0; kkk < 3; kkk++)
+            for (int keyPairNo = 0; keyPairNo < 3; keyPairNo++)
             {
-                UInt32[] kn_ = new UInt32[1];
-                UInt32[] ke_ = new UInt32[1];
-                UInt32[] kd_ = new UInt32[1];
-                UInt32[] kp_ = new UInt32[1];
-                UInt32[] kq_ = new UInt32[1];
-                UInt32[] kdP_ = new UInt32[1];
-                UInt32[] kdQ_ = new UInt32[1];
-                UInt32[] kqInv_ = new UInt32[1];
+                UInt32[] keyN = new UInt32[1];
+                UInt32[] keyE = new UInt32[1];
+                UInt32[] keyD = new UInt32[1];
+                UInt32[] keyP = new UInt32[1];
+                UInt32[] keyQ = new UInt32[1];
+                UInt32[] keyDP = new UInt32[1];
+                UInt32[] keyDQ = new UInt32[1];
+                UInt32[] keyQInv = new UInt32[1];
 
-                if (!RSA.CreateRSAKeyPair(2048, ref kn_, ref ke_, ref kd_, ref kp_, ref kq_, ref kdP_, ref kdQ_, ref kqInv_))
+                if (!RSA.CreateRSAKeyPair(2048, ref keyN, ref keyE, ref keyD, ref keyP, ref keyQ, ref keyDP, ref keyDQ, ref keyQInv))
                     return false;
-                UInt32[] kmu = BN.CalculateMu(kn_);
-                Byte[] kB___muU = I2OSP(kmu, kmu.Length * 4);
+                UInt32[] keyMu = BN.CalculateMu(keyN);
+                Byte[] keyMuBytes = I2OSP(keyMu, keyMu.Length * 4);
 
-                Byte[] kls2 = RSASSA_PKCS1_V1_5_SIGN(kn_, kd_, RSA.ERCATestPrivateKeyExponent, "SHA-256");
-                if (!RSASSA_PKCS1_V1_5_VERIFY(kn_, ke_, RSA.ERCATestPrivateKeyExponent, kls2, "SHA-256"))
+                Byte[] keySignature = RSASSA_PKCS1_V1_5_SIGN(keyN, keyD, RSA.ERCATestPrivateKeyExponent, "SHA-256");
+                if (!RSASSA_PKCS1_V1_5_VERIFY(keyN, keyE, RSA.ERCATestPrivateKeyExponent, keySignature, "SHA-256"))
                     return false;
             }
 
             /* Test ERCA signs key */
-            UInt32[] nNNN = RSA.OS2IP(RSA.ERCATestPublicKeyModulus);
-            UInt32[] eBBB = RSA.OS2IP(RSA.ERCATestPublicKeyExponent);
-            UInt32[] dBB = RSA.OS2IP(RSA.ERCATestPrivateKeyExponent);
-            Byte[] nT22 = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08,
+            UInt32[] ercaTestN = RSA.OS2IP(RSA.ERCATestPublicKeyModulus);
+            UInt32[] ercaTestE = RSA.OS2IP(RSA.ERCATestPublicKeyExponent);
+            UInt32[] ercaTestD = RSA.OS2IP(RSA.ERCATestPrivateKeyExponent);
+            Byte[] testHash = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08,
                           0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08};
-            Byte[] sxx = RSA.RSASSA_PKCS1_V1_5_SIGN_HASH(nNNN, dBB, nT22, "SHA-256");
-            if (sxx == null)
+            Byte[] testHashSignature = RSA.RSASSA_PKCS1_V1_5_SIGN_HASH(ercaTestN, ercaTestD, testHash, "SHA-256");
+            if (testHashSignature == null)
                 return false;
-            if (!RSA.RSASSA_PKCS1_V1_5_VERIFY_HASH(nNNN, eBBB, nT22, sxx, "SHA-256"))
+            if (!RSA.RSASSA_PKCS1_V1_5_VERIFY_HASH(ercaTestN, ercaTestE, testHash, testHashSignature, "SHA-256"))
                 return false;
 
             UInt32[] mu = BN.CalculateMu(RSA.OS2IP(RSA.ERCATestPublicKeyModulus));            
