@@ -18,8 +18,8 @@ namespace RSAPKCS
             public uint m_length_lower32;		/* the number of input bits hashed modulo 4294967296 */
             public uint m_length_upper32;      /* the number of input bits hashed divided by 4294967296 */
             public uint m_block_offset;		    /* index into m_block_buffer where to write incoming input data */
-            public uint[] m_digest_register = new uint[5];
-            public byte[] m_block = new byte[64];		/* the current 64-byte message block */
+            public uint[] m_digest_register = new uint[SHA1HashSizeInWords];
+            public byte[] m_block = new byte[SHA1BlockSizeInBytes];		/* the current 64-byte message block */
         }
         #endregion
 
@@ -104,7 +104,7 @@ namespace RSAPKCS
         {
             int count;
 
-            for (count = 0; count < 5; count++)
+            for (count = 0; count < SHA1HashSizeInWords; count++)
             {
                 context.m_digest_register[count] = 0;
             }
@@ -115,7 +115,7 @@ namespace RSAPKCS
 
             // Wipes the pending message bytes, which Init does not do, so call this when the data
             // must not linger.
-            for (count = 0; count < 64; count++)
+            for (count = 0; count < SHA1BlockSizeInBytes; count++)
             {
                 context.m_block[count] = 0;
             }
@@ -155,7 +155,7 @@ namespace RSAPKCS
                 }
                 // A full 64-byte block is compressed at once, so the block never holds more than
                 // 63 pending bytes between calls.
-                if (context.m_block_offset == 64)
+                if (context.m_block_offset == SHA1BlockSizeInBytes)
                 {
                     SHA1Transform(ref context);
                 }
@@ -206,7 +206,7 @@ namespace RSAPKCS
             uint E = context.m_digest_register[4];
 
             /* main processing loop */
-            for (count = 0; count < SHA1HashSize; count++)
+            for (count = 0; count < 20; count++)
             {
                 // uint additions wrap modulo 2^32, which the algorithm requires; this only holds
                 // outside a checked context.
@@ -219,7 +219,7 @@ namespace RSAPKCS
             }
 
             /* main processing loop */
-            for (count = SHA1HashSize; count < 40; count++)
+            for (count = 20; count < 40; count++)
             {
                 uint temp = (uint)(SHA1ROTL(5, A) + (B ^ C ^ D) + E + w[count] + k[1]);
                 E = D;
@@ -288,7 +288,7 @@ namespace RSAPKCS
             // cannot fit and a second, all-padding block is needed; with 56 exactly it still fits.
             if (context.m_block_offset > 56)
             {
-                while (context.m_block_offset < 64) /* remainder of that block */
+                while (context.m_block_offset < SHA1BlockSizeInBytes) /* remainder of that block */
                 {
                     context.m_block[context.m_block_offset++] = 0;
                 }

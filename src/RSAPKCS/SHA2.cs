@@ -96,7 +96,7 @@ namespace RSAPKCS
         #region SHA2 Structures
         public class SHA2_CNTX
         {
-            public uint[] m_digest_register = new uint[8];	/* context of the message digest */
+            public uint[] m_digest_register = new uint[SHA2_STATE_LENGTH];	/* context of the message digest */
             public uint m_length_lower32;			        /* the number of input bits hashed modulo 4294967296 */
             public uint m_length_upper32;                   /* the number of input bits hashed divided by 4294967296 */
             public uint m_block_offset;					    /* index into the m_block_buffer where to write incoming input data */
@@ -283,7 +283,7 @@ namespace RSAPKCS
         /// </summary>
         public static void SHA2Clear(ref SHA2_CNTX sha2_cntx)
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < SHA2_STATE_LENGTH; i++)
             {
                 sha2_cntx.m_digest_register[i] = 0;
             }
@@ -292,7 +292,7 @@ namespace RSAPKCS
             sha2_cntx.m_length_upper32 = 0;
             sha2_cntx.m_block_offset = 0;
 
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < SHA2BlockLength; i++)
             {
                 sha2_cntx.m_block[i] = 0;
             }
@@ -312,8 +312,8 @@ namespace RSAPKCS
 
         private static uint ROTR(uint x, int n)
         {
-            // SHA2HashSize is 32, which here is the word width in bits; valid for n in 1..31.
-            return ((x >> n) | (x << (SHA2HashSize - n)));
+            // Valid for n in 1..31.
+            return ((x >> n) | (x << (32 - n)));
         }
 
 
@@ -369,7 +369,7 @@ namespace RSAPKCS
             uint a, b, c, d, e, f, g, h, T1, T2;
 
             /* message schedule array */
-            uint[] W = new uint[SHA2_NO_OF_CONSTANTS];
+            uint[] W = new uint[SHA2_EXTENDED_WORD_BLOCK_LENGTH];
 
             /* prepare W */
             for (uint count = 0; count < SHA2_WORD_BLOCK_LENGTH; count++)
@@ -379,7 +379,7 @@ namespace RSAPKCS
                 W[count] = ByteArrayToWORD32(sha2_cntx.m_block, SHA2_BYTES_IN_WORD * count);
             }
 
-            for (uint count = SHA2_WORD_BLOCK_LENGTH; count < SHA2_NO_OF_CONSTANTS; count++)
+            for (uint count = SHA2_WORD_BLOCK_LENGTH; count < SHA2_EXTENDED_WORD_BLOCK_LENGTH; count++)
             {
                 // uint sums wrap modulo 2^32, as the algorithm requires; a checked context would
                 // throw here instead.
