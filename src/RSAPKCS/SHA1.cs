@@ -210,10 +210,10 @@ namespace RSAPKCS
             {
                 // uint additions wrap modulo 2^32, which the algorithm requires; this only holds
                 // outside a checked context.
-                uint temp = (uint)(SHA1ROTL(5, A) + ((B & C) | ((~B) & D)) + E + w[count] + k[0]);
+                uint temp = SHA1ROTL(5, A) + ((B & C) | ((~B) & D)) + E + w[count] + k[0];
                 E = D;
                 D = C;
-                C = (uint)SHA1ROTL(30, B);
+                C = SHA1ROTL(30, B);
                 B = A;
                 A = temp;
             }
@@ -221,10 +221,10 @@ namespace RSAPKCS
             /* main processing loop */
             for (count = 20; count < 40; count++)
             {
-                uint temp = (uint)(SHA1ROTL(5, A) + (B ^ C ^ D) + E + w[count] + k[1]);
+                uint temp = SHA1ROTL(5, A) + (B ^ C ^ D) + E + w[count] + k[1];
                 E = D;
                 D = C;
-                C = (uint)SHA1ROTL(30, B);
+                C = SHA1ROTL(30, B);
                 B = A;
                 A = temp;
             }
@@ -232,10 +232,10 @@ namespace RSAPKCS
             /* main processing loop */
             for (count = 40; count < 60; count++)
             {
-                uint temp = (uint)(SHA1ROTL(5, A) + ((B & C) | (B & D) | (C & D)) + E + w[count] + k[2]);
+                uint temp = SHA1ROTL(5, A) + ((B & C) | (B & D) | (C & D)) + E + w[count] + k[2];
                 E = D;
                 D = C;
-                C = (uint)SHA1ROTL(30, B);
+                C = SHA1ROTL(30, B);
                 B = A;
                 A = temp;
             }
@@ -243,10 +243,10 @@ namespace RSAPKCS
             /* main processing loop */
             for (count = 60; count < 80; count++)
             {
-                uint temp = (uint)(SHA1ROTL(5, A) + (B ^ C ^ D) + E + w[count] + k[3]);
+                uint temp = SHA1ROTL(5, A) + (B ^ C ^ D) + E + w[count] + k[3];
                 E = D;
                 D = C;
-                C = (uint)SHA1ROTL(30, B);
+                C = SHA1ROTL(30, B);
                 B = A;
                 A = temp;
             }
